@@ -311,7 +311,10 @@ namespace EvdaRio
 
         private List<String[]> TreeViewString = new List<string[]>()
         {
+            new string[]{"58 Series", "Default code page settings", "NV logo demo", "The print density settings", "USB string","Ethernet settings","DIP1","Print width setting","Download watermark"},
+            new string[]{"76 Series", "Printer status", "Print test", "Default code page settings", "Wireless settings", "USB string", "Ethernet settings", "Black mark settings"},
             new string[]{"80 Series", "Default code page settings", "NV logo demo", "The print density settings", "USB string","Ethernet settings","DIP1","Print width setting"},
+            new string[]{"Receipt Label", "Receipt settings", "Self test", "Label page settings", "USB VID/PID", "Default font"},
         };
 
         #region FormEvent
@@ -765,8 +768,7 @@ namespace EvdaRio
                 Pin76Control.cbPrinterMod.SelectedIndex.ToString(), Pin76Control.cbCutter.Checked.ToString()};
 
             string filepath = Application.StartupPath + @"\UserSetting.ini";
-            // An existing file is updated one key at a time. A new file gets a fixed default
-            // address instead of the current IpAddressHost.
+            // An existing file is updated one key at a time; a new file is written whole.
             if (File.Exists(filepath))//当文件存在时
             {
                 long i = WritePrivateProfileString("Software Setting", "IpAddress", ipaddress, filepath);
@@ -784,7 +786,7 @@ namespace EvdaRio
                 fs1.Close();
                 StreamWriter sw = File.CreateText(filepath);
                 sw.WriteLine("[Software Setting]");
-                sw.WriteLine("IpAddress=" + "192.168.123.100");
+                sw.WriteLine("IpAddress=" + ipaddress);
                 sw.WriteLine(tbSetString[0] + "=" + tbSetText[0]);
                 sw.WriteLine(tbSetString[1] + "=" + tbSetText[1]);
                 sw.WriteLine(tbSetString[2] + "=" + tbSetText[2]);
@@ -947,10 +949,10 @@ namespace EvdaRio
             if (mod == 76)
             {
                 // Positions are converted to printer dots: 76 mode assumes 0.176 mm per dot, so 10
-                // mm gives 10/0.176 ≈ 56.8, rounded to 57 for the low byte. The high byte is
-                // truncated rather than rounded, so the two bytes are not computed the same way.
-                MarkCmd[7] = (byte)(Math.Round(resultLength / 0.176 % 256));//BlackMarkPosition
-                MarkCmd[8] = (byte)(resultLength / 0.176 / 256);
+                // mm gives 10/0.176 ≈ 56.8, rounded to 57; both bytes come from the rounded count.
+                int dots = (int)Math.Round(resultLength / 0.176);
+                MarkCmd[7] = (byte)(dots % 256);//BlackMarkPosition
+                MarkCmd[8] = (byte)(dots / 256);
                 // Only the 76 mode sends the 1D 54 sequence before the mark command; the other
                 // modes send the mark command alone.
                 SendData2Printer(StopMarkCmd);
@@ -1108,6 +1110,7 @@ namespace EvdaRio
 
             switch (PrinterMod_Current)
             {
+                case PrinterMod.PRINTER80:
                 case PrinterMod.PRINTER80ESC:
                     cmd = new byte[] { 0x1b, 0x61, 1, 0x1d, 0x54, 0x1c, 0x70, 1, 48 };
                     cmd[7] = printIndex;
@@ -1245,13 +1248,13 @@ namespace EvdaRio
                 byte[] Set_Small_Font = new byte[] { 0x1b, 0x4d, 0x00 };
 
                 SendData2Printer(StopMarkCmdInitPage);
-                // All 256 byte values are sent raw, including control codes, so the printed page
-                // can stop or change mode partway through.
+                // The table holds 0x20 to 0xFF; the first 32 bytes, where the control codes would
+                // be, stay 0 so the page does not stop or change mode partway through.
                 byte[] _10BToByte = new byte[256];
-                for (int i = 0; i < 256; i++)
+                for (int i = 0x20; i < 256; i++)
                     _10BToByte[i] = (byte)i;
 
-                // With Fontb the full 0–255 table is printed twice, once in each font; without it,
+                // With Fontb the full table is printed twice, once in each font; without it,
                 // only the small-font table is printed.
                 if (Fontb == true)
                 {
@@ -1990,12 +1993,10 @@ namespace EvdaRio
                 }
             }
 
-            // TreeViewString has one entry, so checks against entries 1, 2 and 3 throw if the
-            // first test fails; any selection outside the 80 Series tree reaches them.
+            // TreeViewString holds the 58, 76, 80 and receipt-label series in this order.
             if (e.Node.Text == TreeViewString[0][0] || (e.Node.Parent != null && e.Node.Parent.Text == TreeViewString[0][0]))
             {
 
-                // The 80 Series node shows the 58 panel and sets the mode to PRINTER58.
                 if (PrinterMod_Current != PrinterMod.PRINTER58)
                 {
 
@@ -2193,8 +2194,7 @@ namespace EvdaRio
         private void picShowState_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            // Fills only the clip rectangle, so a partial repaint draws a partial circle.
-            g.FillEllipse(brushPen, e.ClipRectangle);
+            g.FillEllipse(brushPen, picShowState.ClientRectangle);
         }
         private void picShowState_Click(object sender, EventArgs e)
         {
@@ -2353,6 +2353,7 @@ namespace EvdaRio
                 // shows in that spot.
                 gbIPaddress.Location = gbUartSet.Location;
                 m_CurrentPortType = PortType.PORTSOCKET;
+                PrintPortLink_Theard();
             }
             else
             {

@@ -518,7 +518,7 @@ namespace EvdaRio
 						// 8 and 9. The difference divided by 8 gives a width in bytes. Example:
 						// Xmin 0 and Xmax 383 give 47.
 						int img_w = (img[8] + img[9] * 256 - (img[4] + img[5] * 256)) / 8;
-						int img_h = (img[10] + img[11] * 256 - img[6] + img[7] * 256) / 8;
+						int img_h = (img[10] + img[11] * 256 - (img[6] + img[7] * 256)) / 8;
 
 						// The declared length is img.Length, the exact number of raw bytes sent by
 						// the next call. The two must stay equal.

@@ -245,8 +245,8 @@ namespace PrintCmd
                 sendCmd += "SET PEEL OFF\r\n";
                 sendCmd += "SET RIBBON OFF\r\n";
                 sendCmd += "DENSITY 7\r\n";
-                // Unlike the NORMAL branch, this branch sends no DIRECTION command.
                 sendCmd += "REFERENCE 0,0\r\n";
+                sendCmd += "DIRECTION 0,0\r\n";
                 sendCmd += "COUNTRY 001\r\n";
                 sendCmd += "CLS\r\n";
                 sendCmd += "BAR 25,20,4,1322\r\n";

@@ -334,12 +334,8 @@ namespace PrintCmd
                 Array.Copy(OneLine, c_CmdBlessLine, OneLine.Length);
                 Cmd_List.Add(c_CmdBlessLine);
             }
-            // Cmd is the same array that was added first to the list. Setting byte 2 to 0 here
-            // also changes that first entry, so both alignment commands in the list go out with
-            // the value 0.
-            Cmd[2] = 0;
-            c_CmdBlackLine = new Byte[Cmd.Length];
-            Array.Copy(Cmd, c_CmdBlackLine, Cmd.Length);
+            // The closing left alignment is a new array, so the centred title keeps its 1.
+            c_CmdBlackLine = new Byte[] { 0x1B, 0x61, 0 };
             Cmd_List.Add(c_CmdBlackLine);
             Cmd_List.Add(new byte[] { 0x0a });
             return Cmd_List;
@@ -485,7 +481,7 @@ namespace PrintCmd
             // for each file, in array order.
             byte[] cmd = { 0x1b, 0x40, 0x1c, 0x71, (byte)filename.Length };
             cmd_list.Add(cmd);
-            byte[] buffer = { 128, 64, 48, 16, 8, 4, 2, 1 };
+            byte[] buffer = { 128, 64, 32, 16, 8, 4, 2, 1 };
             byte[] buffered = { 127, 191, 223, 239, 247, 251, 253, 254 };
             uint w = 0;
             uint h = 0;
@@ -1501,6 +1497,7 @@ namespace PrintCmd
                                 }
                                 break;
                             case (int)Printer_Mod.PRINT76.GP_7645:
+                            case (int)Printer_Mod.PRINT76.GP_PRO5:
                                 //"GP-7645"
                                 {
                                     strPrintSpeed = "4.5 lines/sec";

@@ -94,9 +94,13 @@ long GetPrivateProfileString(const char *section, const char *key, const char *d
     }
     if (size <= 0)
         return 0;
-    strncpy(ret, value, size - 1);
-    ret[size - 1] = 0;
-    return (long)strlen(ret);
+    /* Copies only the value and its terminator: callers may pass a size larger than the buffer. */
+    n = (int)strlen(value);
+    if (n > size - 1)
+        n = size - 1;
+    memcpy(ret, value, n);
+    ret[n] = 0;
+    return n;
 }
 
 long WritePrivateProfileString(const char *section, const char *key, const char *val,

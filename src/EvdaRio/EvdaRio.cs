@@ -2582,6 +2582,9 @@ namespace EvdaRio
             this.cbComList.Name = "cbComList";
             this.cbComList.DropDown += new System.EventHandler(this.cbComList_DropDown);
             this.cbComList.TextChanged += new System.EventHandler(this.cbComList_TextChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes; its
+            // SelectedIndexChanged stands for it there.
+            this.cbComList.SelectedIndexChanged += new System.EventHandler(this.cbComList_TextChanged);
             // 
             // cbxHandshake
             // 

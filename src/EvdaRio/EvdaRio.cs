@@ -1455,8 +1455,10 @@ namespace EvdaRio
                     else
                         msg += "打印机有纸\r\n";
                 }
-                lbMsgAppend(msg);
+                // The link state goes first: it posts its own message, which would replace the
+                // decoded status.
                 b_PortState = true;
+                lbMsgAppend(msg);
                 picRefreshAppend();
                 timerGetState.Enabled = false;
             }
@@ -1898,8 +1900,10 @@ namespace EvdaRio
                     else
                         msg = "未知代码！！";
                 }
-                lbMsgAppend(msg);
+                // The link state goes first: it posts its own message, which would replace the
+                // decoded status.
                 b_PortState = true;
+                lbMsgAppend(msg);
                 picRefreshAppend();
             }
         }

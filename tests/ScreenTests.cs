@@ -1,0 +1,213 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PrintCmd;
+using Xunit;
+using Main = EvdaRio.EvdaRio;
+
+[Collection("ui")]
+public class ScreenTests
+{
+    static byte[] Cat(params byte[][] parts)
+    {
+        return parts.SelectMany(p => p).ToArray();
+    }
+
+    /// <summary>Clicks a button of a panel and returns the bytes the printer received.</summary>
+    static byte[] Press(NetPrinter printer, object panel, string button, int count)
+    {
+        printer.Clear();
+        Ui.Click(panel, button);
+        return App.Await(printer, count);
+    }
+
+    [Fact]
+    public void EachSeriesNodeShowsItsPanelAndSetsItsMode()
+    {
+        Ui.Run(() =>
+        {
+            Main f = App.Open();
+            try
+            {
+                var cases = new[]
+                {
+                    Tuple.Create("58 Series", "Pin58Control", Main.PrinterMod.PRINTER58, ReceiptPrintCmd.Str58Mods),
+                    Tuple.Create("76 Series", "Pin76Control", Main.PrinterMod.PRINTER76, ReceiptPrintCmd.Str76Mods),
+                    Tuple.Create("80 Series", "Pin80Control", Main.PrinterMod.PRINTER80, ReceiptPrintCmd.Str80Mods),
+                    Tuple.Create("Receipt Label", "Pin_R_L_Control", Main.PrinterMod.PRINTER_RECEIPT_LABEL, (string[])null),
+                };
+                foreach (var c in cases)
+                {
+                    App.Select(f, c.Item1);
+                    Control panel = Ui.Get<Control>(f, c.Item2);
+                    Assert.Same(f, panel.Parent);
+                    Assert.Equal(new Point(Ui.Get<Label>(f, "lbConnectPort").Left, 75), panel.Location);
+                    Assert.Equal(c.Item3, f.PrinterMod_Current);
+                    if (c.Item4 != null)
+                        Assert.Same(c.Item4, Ui.Get<ComboBox>(f, "cbPrinterMod").DataSource);
+                    foreach (string other in cases.Select(o => o.Item2).Where(n => n != c.Item2))
+                        Assert.Null(Ui.Get<Control>(f, other).Parent);
+                }
+            }
+            finally { App.Close(f); }
+        });
+    }
+
+    [Fact]
+    public void ChildNodeEnablesItsGroupAndDisablesTheOthers()
+    {
+        Ui.Run(() =>
+        {
+            Main f = App.Open();
+            try
+            {
+                App.Select(f, "80 Series");
+                object panel = Ui.Get<object>(f, "Pin80Control");
+                App.Select(f, "80 Series", "NV logo demo");
+                Assert.True(Ui.Get<GroupBox>(panel, "gbNVloge").Enabled);
+                Assert.Equal(Color.DarkRed, Ui.Get<GroupBox>(panel, "gbNVloge").ForeColor);
+                Assert.False(Ui.Get<GroupBox>(panel, "gbDensitySet").Enabled);
+                // A node naming a group inside a group enables the outer one.
+                App.Select(f, "80 Series", "Print width setting");
+                Assert.True(Ui.Get<GroupBox>(panel, "gb58LSet").Enabled);
+                Assert.False(Ui.Get<GroupBox>(panel, "gbNVloge").Enabled);
+            }
+            finally { App.Close(f); }
+        });
+    }
+
+    [Fact]
+    public void CheckStateDecodesTheNetworkReplyIntoThePanel()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "80 Series");
+            Label status = ((EvdaRio.PinGlobolSet)Ui.Get<object>(f, "Pin80Control")).lbCheckState;
+            Ui.Click(Ui.Get<object>(f, "Pin80Control"), "btCheckState");
+            Ui.WaitFor(() => status.Text.Contains("打印机缺纸"));
+            Assert.Contains("未通过按进纸纸键走纸", status.Text);
+        }, new byte[] { 0x14, 0x00, 0x0f });
+    }
+
+    [Fact]
+    public void TestDrawerAndCutButtonsSendTheirCommands()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "80 Series");
+            object pin80 = Ui.Get<object>(f, "Pin80Control");
+            string text = System.Text.Encoding.ASCII.GetString(Press(printer, pin80, "btPrintTest", 150));
+            Assert.Contains("\n" + new string('H', 48) + "\n", text);
+            Assert.Equal(new byte[] { 0x1B, 0x70, 48, 255, 255, 0x1B, 0x70, 49, 255, 255, 0x0d }, Press(printer, pin80, "btOpenCash", 11));
+            Assert.Equal(new byte[] { 0x1D, 0x56, 48 }, Press(printer, pin80, "btCutPaper", 3));
+
+            App.Select(f, "58 Series");
+            text = System.Text.Encoding.ASCII.GetString(Press(printer, Ui.Get<object>(f, "Pin58Control"), "btPrintTest", 150));
+            Assert.Contains("\n" + new string('H', 32) + "\n", text);
+        });
+    }
+
+    [Fact]
+    public void DefaultPageIsPrintedWithoutControlCodesAndSetByMode()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "80 Series");
+            object pin80 = Ui.Get<object>(f, "Pin80Control");
+            byte[] table = new byte[256];
+            for (int i = 0x20; i < 256; i++)
+                table[i] = (byte)i;
+            byte[] expected = Cat(new byte[] { 0x1c, 0x2e, 0x1b, 0x4d, 0x00 }, table, new byte[] { 0x1c, 0x26, 0x0a, 0x1d, 0x56, 0x42, 72 });
+            Assert.Equal(expected, Press(printer, pin80, "btPrintDefaultPage", expected.Length));
+
+            Ui.Get<RadioButton>(pin80, "rbSTAR").Checked = true;
+            Assert.Equal(new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 2, 0xa }, Press(printer, pin80, "btSetDefaultPage", 6));
+        });
+    }
+
+    [Fact]
+    public void BlackMarkOf76PanelSendsRoundedDots()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "76 Series");
+            EvdaRio.Pin76UserSet pin76 = Ui.Get<EvdaRio.Pin76UserSet>(f, "Pin76Control");
+            // 45 mm is 255.68 dots: 256, low byte 0 and high byte 1.
+            pin76.tbBlackmark.Text = "45";
+            Assert.Equal(new byte[] { 0x1d, 0x54, 0x1d, 0x28, 0x46, 0x04, 0x00, 0x02, 0x00, 0x00, 0x01 }, Press(printer, pin76, "btBlackmark", 11));
+            pin76.tbBegin.Text = "10";
+            Assert.Equal(new byte[] { 0x1d, 0x54, 0x1d, 0x28, 0x46, 0x04, 0x00, 0x01, 0x00, 57, 0x00 }, Press(printer, pin76, "btBegin", 11));
+        });
+    }
+
+    [Fact]
+    public void NvLogoWindowDownloadsABitmapAndPrintsIt()
+    {
+        string bmp = Path.Combine(Ui.TempDir(), "logo.bmp");
+        using (Bitmap b = new Bitmap(8, 8))
+        {
+            for (int x = 0; x < 8; x++)
+                for (int y = 0; y < 8; y++)
+                    b.SetPixel(x, y, x == 0 ? Color.Black : Color.White);
+            b.Save(bmp, System.Drawing.Imaging.ImageFormat.Bmp);
+        }
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "80 Series");
+            Ui.Click(Ui.Get<object>(f, "Pin80Control"), "btNVloge");
+            EvdaRio.NVlogoSet logo = Application.OpenForms.OfType<EvdaRio.NVlogoSet>().Single();
+            try
+            {
+                Assert.Same(f, logo.Owner);
+                Ui.Get<ListBox>(logo, "lbFiles").Items.Add(bmp);
+                byte[] expected = { 0x1b, 0x40, 0x1c, 0x71, 1, 1, 0, 1, 0, 0xff, 0, 0, 0, 0, 0, 0, 0, 0x0a };
+                Assert.Equal(expected, Press(printer, logo, "btDownload", expected.Length));
+                // Double width (49), image 1, in the 80 layout.
+                Ui.Get<ComboBox>(logo, "cbPrintMode").SelectedIndex = 1;
+                expected = new byte[] { 0x1B, 0x40, 0x1b, 0x61, 1, 0x1d, 0x54, 0x1c, 0x70, 1, 49, 0x0a };
+                Assert.Equal(expected, Press(printer, logo, "btPrintNV", expected.Length));
+            }
+            finally { logo.Close(); }
+        });
+    }
+
+    [Fact]
+    public void ReceiptLabelAndWatermarkPanelsSendThroughTheForm()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "Receipt Label");
+            object rl = Ui.Get<object>(f, "Pin_R_L_Control");
+            Ui.Get<CheckBox>(rl, "checkBox_Cut").Checked = false;
+            Ui.Get<RadioButton>(rl, "rb_KOREAN").Checked = true;
+            Assert.Equal(new byte[] { 0x1F, 0x1B, 0x1F, 0xa3, 0x10, 0x11, 0x12, 0x13, 0x14, 0x15, 0xDE, 0x0a }, Press(printer, rl, "btFunctionSet_DIP1", 12));
+
+            App.Select(f, "58 Series");
+            object mark = Ui.Get<object>(Ui.Get<object>(f, "Pin58Control"), "WaterMark");
+            Ui.Get<ComboBox>(mark, "cb_WatermarkDensity").SelectedIndex = 3;
+            Assert.Equal(new byte[] { 0x1f, 0x1b, 0x1f, 0x44, 0x04, 0x06, 0x07, 3, 0x0a }, Press(printer, mark, "btn_WatermarkDensity", 9));
+        });
+    }
+
+    [Fact]
+    public void StatusLightFillsTheWholeControlOnAPartialRepaint()
+    {
+        Ui.Run(() =>
+        {
+            Main f = App.Open();
+            try
+            {
+                PictureBox pic = Ui.Get<PictureBox>(f, "picShowState");
+                using (Bitmap b = new Bitmap(pic.Width, pic.Height))
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    Ui.Call(f, "picShowState_Paint", pic, new PaintEventArgs(g, new Rectangle(0, 0, 6, 6)));
+                    Assert.NotEqual(0, b.GetPixel(pic.Width / 2, pic.Height / 2).A);
+                }
+            }
+            finally { App.Close(f); }
+        });
+    }
+}

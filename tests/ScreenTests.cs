@@ -161,7 +161,9 @@ public class ScreenTests
             try
             {
                 Assert.Same(f, logo.Owner);
-                Ui.Get<ListBox>(logo, "lbFiles").Items.Add(bmp);
+                Ui.AnswerFileDialog(bmp);
+                Ui.Click(logo, "btAddFiles");
+                Assert.Equal(bmp, Ui.Get<ListBox>(logo, "lbFiles").Items[0]);
                 byte[] expected = { 0x1b, 0x40, 0x1c, 0x71, 1, 1, 0, 1, 0, 0xff, 0, 0, 0, 0, 0, 0, 0, 0x0a };
                 Assert.Equal(expected, Press(printer, logo, "btDownload", expected.Length));
                 // Double width (49), image 1, in the 80 layout.
@@ -188,6 +190,29 @@ public class ScreenTests
             object mark = Ui.Get<object>(Ui.Get<object>(f, "Pin58Control"), "WaterMark");
             Ui.Get<ComboBox>(mark, "cb_WatermarkDensity").SelectedIndex = 3;
             Assert.Equal(new byte[] { 0x1f, 0x1b, 0x1f, 0x44, 0x04, 0x06, 0x07, 3, 0x0a }, Press(printer, mark, "btn_WatermarkDensity", 9));
+        });
+    }
+
+    [Fact]
+    public void PcxLabelLengthSubtractsTheWholeYmin()
+    {
+        // Ymin 256 and Ymax 319: (319 - 256) / 8 = 7, so the label is 7 + 3 mm long.
+        byte[] pcx = new byte[128];
+        pcx[0] = 0x0a;
+        pcx[7] = 1;
+        pcx[8] = 0x7f; pcx[9] = 1;
+        pcx[10] = 0x3f; pcx[11] = 1;
+        string file = Path.Combine(Ui.TempDir(), "x.pcx");
+        File.WriteAllBytes(file, pcx);
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "Receipt Label");
+            printer.Clear();
+            Ui.AnswerFileDialog(file);
+            Ui.Click(Ui.Get<object>(f, "Pin_R_L_Control"), "btDownloadPCX");
+            string sent = System.Text.Encoding.ASCII.GetString(App.Await(printer, 250));
+            Assert.StartsWith("DOWNLOAD F,\"x.pcx\",128,", sent);
+            Assert.Contains("SIZE 80 mm,10 mm\n", sent);
         });
     }
 

@@ -80,6 +80,33 @@ static class Ui
         Get<Button>(owner, button).PerformClick();
     }
 
+    /// <summary>Answers the next open-file dialog with the given path, as a user typing it would.</summary>
+    public static void AnswerFileDialog(string path)
+    {
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+        t.Tick += (o, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+            if (d == null)
+                return;
+            t.Dispose();
+            Find<ComboBox>(d).First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+            Find<Button>(d).First(b => b.Text == "Open").PerformClick();
+        };
+        t.Start();
+    }
+
+    static System.Collections.Generic.IEnumerable<T> Find<T>(Control c) where T : Control
+    {
+        foreach (Control k in c.Controls)
+        {
+            if (k is T)
+                yield return (T)k;
+            foreach (T n in Find<T>(k))
+                yield return n;
+        }
+    }
+
     public static string TempDir()
     {
         string dir = Path.Combine(Path.GetTempPath(), "evdario-" + Guid.NewGuid().ToString("N"));

@@ -1480,7 +1480,7 @@ namespace EvdaRio
 			// SetDoubleHeight
 			//
 			resources.ApplyResources(this.SetDoubleHeight, "SetDoubleHeight");
-			this.SetDoubleHeight.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+			this.SetDoubleHeight.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.SetDoubleHeight.Name = "SetDoubleHeight";
 			this.SetDoubleHeight.UseVisualStyleBackColor = true;
 			this.SetDoubleHeight.Click += new System.EventHandler(this.SetDoubleHeight_Click);
@@ -1496,7 +1496,7 @@ namespace EvdaRio
 			// button1
 			//
 			resources.ApplyResources(this.button1, "button1");
-			this.button1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+			this.button1.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.button1.Name = "button1";
 			this.button1.UseVisualStyleBackColor = true;
 			this.button1.Click += new System.EventHandler(this.button1_Click);

@@ -64,9 +64,8 @@ namespace SocketLib
             }
             catch (Exception)
             {
-                if (c != client)
-                    return;
             }
+            // Only the live connection reports its close; one ended by Disconnect stays quiet.
             if (c == client)
                 Raise(new byte[0]);
         }

@@ -19,21 +19,20 @@ namespace EvdaRio
 
         private void btBegin_Click(object sender, EventArgs e)
         {
-            ((EvdaRio)this.FindForm()).MarkControl(76, true, true, int.Parse(tbBegin.Text));
+            Host.MarkControl(76, true, true, int.Parse(tbBegin.Text));
         }
 
         private void btBlackmark_Click(object sender, EventArgs e)
         {
-            ((EvdaRio)this.FindForm()).MarkControl(76, false, true, int.Parse(tbBlackmark.Text));
+            Host.MarkControl(76, false, true, int.Parse(tbBlackmark.Text));
         }
 
         private void btGoNext_Click(object sender, EventArgs e)
         {
-            EvdaRio fm = (EvdaRio)this.FindForm();
             if (cbCutter.Checked)
-                fm.PrintGoNextCut();
+                Host.PrintGoNextCut();
             else
-                fm.PrintGoNext();
+                Host.PrintGoNext();
         }
     }
 }

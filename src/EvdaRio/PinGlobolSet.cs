@@ -14,7 +14,7 @@ namespace EvdaRio
             InitializeComponent();
         }
 
-        private EvdaRio Host
+        protected EvdaRio Host
         {
             get { return (EvdaRio)this.FindForm(); }
         }

@@ -30,7 +30,8 @@ static class Ui
             Exception error = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             Work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(1)))
+                throw new TimeoutException("the UI thread is stuck, e.g. in a modal box");
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -83,6 +84,8 @@ static class Ui
     /// <summary>Answers the next open-file dialog with the given path, as a user typing it would.</summary>
     public static void AnswerFileDialog(string path)
     {
+        // Mono's dialog starts in the desktop folder when its last one is gone, and opens nothing while that is missing.
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
         t.Tick += (o, e) =>
         {

@@ -127,6 +127,34 @@ public class ScreenTests
         });
     }
 
+    /// <summary>Clicks a button that should only ask for other input, and checks that it asked and sent nothing.</summary>
+    static void PressAsked(NetPrinter printer, object panel, string button)
+    {
+        printer.Clear();
+        Func<bool> asked = Ui.AnswerMessageBox();
+        Ui.Click(panel, button);
+        Assert.True(asked());
+        Ui.Pump(100);
+        Assert.Empty(printer.Bytes);
+    }
+
+    [Fact]
+    public void Pin80MarkButtonsAskForDigitsAndStayUsable()
+    {
+        App.OnNetwork((f, printer) =>
+        {
+            App.Select(f, "80 Series");
+            object pin80 = Ui.Get<object>(f, "Pin80Control");
+            foreach (string name in new[] { "CheckMarkGo", "CheckMarkBack", "CutMarkGo", "CutMarkBack", "MartMaxLength" })
+            {
+                Ui.Get<TextBox>(pin80, "tb" + name).Text = "";
+                PressAsked(printer, pin80, "bt" + name);
+                Ui.Get<TextBox>(pin80, "tb" + name).Text = "100";
+                Assert.NotEmpty(Press(printer, pin80, "bt" + name, 9));
+            }
+        });
+    }
+
     [Fact]
     public void BlackMarkOf76PanelSendsRoundedDots()
     {
@@ -139,7 +167,16 @@ public class ScreenTests
             Assert.Equal(new byte[] { 0x1d, 0x54, 0x1d, 0x28, 0x46, 0x04, 0x00, 0x02, 0x00, 0x00, 0x01 }, Press(printer, pin76, "btBlackmark", 11));
             pin76.tbBegin.Text = "10";
             Assert.Equal(new byte[] { 0x1d, 0x54, 0x1d, 0x28, 0x46, 0x04, 0x00, 0x01, 0x00, 57, 0x00 }, Press(printer, pin76, "btBegin", 11));
+            pin76.tbBegin.Text = "";
+            PressAsked(printer, pin76, "btBegin");
         });
+    }
+
+    static string NotAnImage(string text = "not an image")
+    {
+        string file = Path.Combine(Ui.TempDir(), "notes.txt");
+        File.WriteAllText(file, text);
+        return file;
     }
 
     [Fact]
@@ -170,6 +207,10 @@ public class ScreenTests
                 Ui.Get<ComboBox>(logo, "cbPrintMode").SelectedIndex = 1;
                 expected = new byte[] { 0x1B, 0x40, 0x1b, 0x61, 1, 0x1d, 0x54, 0x1c, 0x70, 1, 49, 0x0a };
                 Assert.Equal(expected, Press(printer, logo, "btPrintNV", expected.Length));
+                // A file that is not an image is refused with a message.
+                Ui.AnswerFileDialog(NotAnImage());
+                Ui.Click(logo, "btAddFiles");
+                PressAsked(printer, logo, "btDownload");
             }
             finally { logo.Close(); }
         });
@@ -185,11 +226,20 @@ public class ScreenTests
             Ui.Get<CheckBox>(rl, "checkBox_Cut").Checked = false;
             Ui.Get<RadioButton>(rl, "rb_KOREAN").Checked = true;
             Assert.Equal(new byte[] { 0x1F, 0x1B, 0x1F, 0xa3, 0x10, 0x11, 0x12, 0x13, 0x14, 0x15, 0xDE, 0x0a }, Press(printer, rl, "btFunctionSet_DIP1", 12));
+            // A file too short for a bitmap header is refused with a message.
+            Ui.AnswerFileDialog(NotAnImage());
+            PressAsked(printer, rl, "btDownloadBMP");
 
             App.Select(f, "58 Series");
             object mark = Ui.Get<object>(Ui.Get<object>(f, "Pin58Control"), "WaterMark");
             Ui.Get<ComboBox>(mark, "cb_WatermarkDensity").SelectedIndex = 3;
             Assert.Equal(new byte[] { 0x1f, 0x1b, 0x1f, 0x44, 0x04, 0x06, 0x07, 3, 0x0a }, Press(printer, mark, "btn_WatermarkDensity", 9));
+            // Neither a file too short for a bitmap header nor a longer one that is no image is sent.
+            foreach (string text in new[] { "not an image", new string('x', 100) })
+            {
+                Ui.Get<TextBox>(mark, "tbx_WaterMarkFileName").Text = NotAnImage(text);
+                PressAsked(printer, mark, "btn_DownloadWaterMark");
+            }
         });
     }
 

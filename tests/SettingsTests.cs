@@ -44,6 +44,9 @@ public class SettingsTests
             AssertLoaded("127.0.0.9", "12", "7", 3, true);
             Save("127.0.0.8", "13", "8", 5, false);
             AssertLoaded("127.0.0.8", "13", "8", 5, false);
+            // A value longer than 16 characters reads back whole.
+            Save("127.0.0.8", "00000000000000000013", "8", 5, false);
+            AssertLoaded("127.0.0.8", "00000000000000000013", "8", 5, false);
         });
     }
 }

@@ -59,6 +59,36 @@ public class StartAndPortTests
     }
 
     [Fact]
+    public void PrintRightAfterSwitchingFromUsbToNetworkReachesTheNetworkPrinter()
+    {
+        string dev = Ui.TempDir();
+        Directory.CreateDirectory(Path.Combine(dev, "usb"));
+        File.WriteAllBytes(Path.Combine(dev, "usb", "lp0"), new byte[0]);
+        Ui.Run(() =>
+        {
+            using (NetPrinter printer = new NetPrinter(9100))
+            {
+                EvdaRio.EvdaRio f = App.Open(dev);
+                try
+                {
+                    Assert.Equal(App.Connected, App.Status(f));
+                    App.TypeAddress(f, "127.0.0.1");
+                    App.Select(f, "80 Series");
+                    // Holding the link lock keeps the network link thread from running yet.
+                    lock (Ui.Get<object>(f, "linkLock"))
+                    {
+                        f.cbPort.SelectedIndex = 3;
+                        Ui.Click(Ui.Get<object>(f, "Pin80Control"), "btEndReprint");
+                        Assert.Equal(EndReprintOn, App.Await(printer, 8));
+                    }
+                    App.Settle(f);
+                }
+                finally { App.Close(f); }
+            }
+        });
+    }
+
+    [Fact]
     public void ParallelPortListsLpt1AndWritesToItsDevice()
     {
         using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\PARALLEL PORTS"))

@@ -99,6 +99,24 @@ static class Ui
         t.Start();
     }
 
+    /// <summary>Presses OK on the next message box; the result tells whether one came.</summary>
+    public static Func<bool> AnswerMessageBox()
+    {
+        bool shown = false;
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+        t.Tick += (o, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+            if (d == null)
+                return;
+            t.Dispose();
+            shown = true;
+            d.Close();
+        };
+        t.Start();
+        return () => { t.Dispose(); return shown; };
+    }
+
     static System.Collections.Generic.IEnumerable<T> Find<T>(Control c) where T : Control
     {
         foreach (Control k in c.Controls)

@@ -713,8 +713,9 @@ namespace EvdaRio
             {
                 string[] com = keys[i].Split(new string[] { "COM" }, StringSplitOptions.RemoveEmptyEntries);
                 // Names are sorted by number rather than as text, so COM10 follows COM9 instead of
-                // COM1. A name not of the form COMn makes int.Parse throw.
-                portNumber[i] = int.Parse(com[0]);
+                // COM1. A name not of the form COMn leaves the list in the order it was read.
+                if (com.Length == 0 || !int.TryParse(com[0], out portNumber[i]))
+                    return strList;
             }
 
             Array.Sort(portNumber);
@@ -796,13 +797,12 @@ namespace EvdaRio
         }
         public void ReadSettings()
         {
-            // The StringBuilders start with default capacity, but size 1024 is passed to
-            // GetPrivateProfileString.
-            StringBuilder temp = new StringBuilder();
-            StringBuilder data1 = new StringBuilder();
-            StringBuilder blactmark = new StringBuilder();
-            StringBuilder data0 = new StringBuilder();
-            StringBuilder data2 = new StringBuilder();
+            // Each buffer holds the 1024 characters that GetPrivateProfileString is told it may write.
+            StringBuilder temp = new StringBuilder(1024);
+            StringBuilder data1 = new StringBuilder(1024);
+            StringBuilder blactmark = new StringBuilder(1024);
+            StringBuilder data0 = new StringBuilder(1024);
+            StringBuilder data2 = new StringBuilder(1024);
             string filepath = Application.StartupPath + @"\UserSetting.ini";
             if (File.Exists(filepath))//当文件存在时
             {
@@ -878,11 +878,16 @@ namespace EvdaRio
                     b_PortState = serialPort_GP.IsOpen;
                 }
                 catch
-                { }
+                {
+                    b_PortState = false;
+                }
 
             }
             else if (m_CurrentPortType == PortType.PORTSOCKET)
             {
+                // The link thread may not have made the print socket yet.
+                if (SocketPrint == null)
+                    SocketPrint = new SocketClient(IpAddressHost, NetPort);
                 if (!b_PortState)
                     b_PortState = SocketPrint.Connect();
             }
@@ -1040,10 +1045,8 @@ namespace EvdaRio
 
                 double r = 0, g = 0, b = 0;
 
-                // The divisor uses the padded size while the sums cover only the real pixels, so
-                // on padded images the average is pulled toward black, which changes the threshold
-                // below.
-                double zoneCount = mWidth * mHeight;
+                // The divisor is the real pixel count, the pixels that the sums cover.
+                double zoneCount = imgTmp.Width * imgTmp.Height;
                 for (int i = 0; i < imgTmp.Width; i++)
                 {
                     int a = 0;
@@ -1082,6 +1085,8 @@ namespace EvdaRio
                             byteSend[i * mHeight / 8 + j / 8] |= bit[j % 8];
                     }
                 }
+                imgTmp.Dispose();
+                map.Dispose();
                 #endregion
                 #region Send to printer
 
@@ -1624,11 +1629,12 @@ namespace EvdaRio
             b_ConnetingState = false;
             picRefreshAppend();
         }
+        private readonly object linkLock = new object();
         public void PrintPortLink_Theard()
         {
             // A background thread, so an unfinished connect does not keep the process alive on
-            // exit.
-            Thread thread = new Thread(new ThreadStart(this.PrintPortLink));
+            // exit. Links run one at a time, so each keystroke's link ends before the next starts.
+            Thread thread = new Thread(() => { lock (linkLock) PrintPortLink(); });
             thread.IsBackground = true;
             thread.Start();
         }
@@ -2357,6 +2363,8 @@ namespace EvdaRio
                 // shows in that spot.
                 gbIPaddress.Location = gbUartSet.Location;
                 m_CurrentPortType = PortType.PORTSOCKET;
+                // The last port's link state says nothing of the print socket.
+                b_portstate = false;
                 PrintPortLink_Theard();
             }
             else

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace EvdaRio
@@ -36,6 +37,17 @@ namespace EvdaRio
             string[] files = new string[lbFiles.Items.Count];
             lbFiles.Items.CopyTo(files, 0);
             EvdaRio fm = (EvdaRio)this.Owner;
+            // A file that is not an image is refused before anything is sent.
+            try
+            {
+                foreach (string file in files)
+                    Image.FromFile(file).Dispose();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("文件格式不支持");
+                return;
+            }
             fm.StartPrinter();
             fm.sendNVStream(files);
             fm.EndPrinter();

@@ -19,12 +19,20 @@ namespace EvdaRio
 
         private void btBegin_Click(object sender, EventArgs e)
         {
-            Host.MarkControl(76, true, true, int.Parse(tbBegin.Text));
+            int value;
+            if (int.TryParse(tbBegin.Text, out value))
+                Host.MarkControl(76, true, true, value);
+            else
+                MessageBox.Show("请输入数字");
         }
 
         private void btBlackmark_Click(object sender, EventArgs e)
         {
-            Host.MarkControl(76, false, true, int.Parse(tbBlackmark.Text));
+            int value;
+            if (int.TryParse(tbBlackmark.Text, out value))
+                Host.MarkControl(76, false, true, value);
+            else
+                MessageBox.Show("请输入数字");
         }
 
         private void btGoNext_Click(object sender, EventArgs e)

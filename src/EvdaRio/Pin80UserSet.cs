@@ -46,12 +46,14 @@ namespace EvdaRio
 
             bool CutOrCheck = true;
             bool IncreaseOrReduce = true;
-            // The text must parse as an int; empty or non-numeric input throws before anything is
-            // sent.
-            int value = int.Parse(tbCheckMarkGo.Text); ;
+            // Empty or non-numeric text sends nothing and asks for digits.
+            int value;
 
             // The four offset buttons differ only in the two flags: check or cut, go or back.
-            fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            if (int.TryParse(tbCheckMarkGo.Text, out value))
+                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            else
+                MessageBox.Show("请输入数字");
             btCheckMarkGo.Enabled = true;
         }
 
@@ -61,9 +63,12 @@ namespace EvdaRio
 
             bool CutOrCheck = true;
             bool IncreaseOrReduce = false;
-            int value = int.Parse(tbCheckMarkBack.Text);
+            int value;
 
-            fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            if (int.TryParse(tbCheckMarkBack.Text, out value))
+                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            else
+                MessageBox.Show("请输入数字");
             btCheckMarkBack.Enabled = true;
         }
 
@@ -81,10 +86,10 @@ namespace EvdaRio
 
         private void btMartMaxLength_Click(object sender, EventArgs e)
         {
-            int value = int.Parse(tbMartMaxLength.Text);
+            int value;
 
             // Limits are inclusive and are checked before the button is disabled.
-            if (value > 500 || value < 50)
+            if (!int.TryParse(tbMartMaxLength.Text, out value) || value > 500 || value < 50)
             {
                 MessageBox.Show("黑标纸票长范围为50-500毫米");
                 return;
@@ -106,9 +111,9 @@ namespace EvdaRio
 
         private void btMartMaxWidth_Click(object sender, EventArgs e)
         {
-            int value = int.Parse(tbMartMaxWidth.Text);
+            int value;
 
-            if (value > 30 || value < 3)
+            if (!int.TryParse(tbMartMaxWidth.Text, out value) || value > 30 || value < 3)
             {
                 MessageBox.Show("黑标纸票宽度范围为3-30毫米");
                 return;
@@ -132,9 +137,12 @@ namespace EvdaRio
 
             bool CutOrCheck = false;
             bool IncreaseOrReduce = true;
-            int value = int.Parse(tbCutMarkGo.Text); ;
+            int value;
 
-            fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            if (int.TryParse(tbCutMarkGo.Text, out value))
+                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            else
+                MessageBox.Show("请输入数字");
             btCutMarkGo.Enabled = true;
         }
 
@@ -144,9 +152,12 @@ namespace EvdaRio
 
             bool CutOrCheck = false;
             bool IncreaseOrReduce = false;
-            int value = int.Parse(tbCutMarkBack.Text); ;
+            int value;
 
-            fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            if (int.TryParse(tbCutMarkBack.Text, out value))
+                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
+            else
+                MessageBox.Show("请输入数字");
 
             btCutMarkBack.Enabled = true;
         }

@@ -502,7 +502,7 @@ namespace EvdaRio
 
 					// 102400 bytes is the 100 KB limit named in the message.
 					uint pcx_len = (uint)img.Length;
-					if (img[0] != 0x0a)
+					if (img.Length == 0 || img[0] != 0x0a)
 					{
 						MessageBox.Show("所选" + filename + "文件不是PCX格式");
 						continue;
@@ -564,10 +564,10 @@ namespace EvdaRio
 					byte[] img = DataProcess.StreamToBytes(reader.BaseStream);
 					reader.Close();
 					// Offset 28 is the low byte of the bitmap's bits-per-pixel field. Only 1-bit
-					// monochrome images pass the check below.
-					byte bitcount = img[28];
+					// monochrome images pass the check below; a file too short to hold it reads 0.
+					byte bitcount = img.Length > 28 ? img[28] : (byte)0;
 
-					if (img[0] != 0x42 || img[1] != 0x4D)
+					if (img.Length < 2 || img[0] != 0x42 || img[1] != 0x4D)
 					{
 						MessageBox.Show(filename + "文件格式不支持");
 						continue;

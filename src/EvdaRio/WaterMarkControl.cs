@@ -98,10 +98,19 @@ namespace EvdaRio
                 sr.Close();
 
                 //bmp头中的位深
-                byte bitCount = temp[28];
+                byte bitCount = temp.Length > 28 ? temp[28] : (byte)0;
 
                 Stream imgStream = new MemoryStream();
-                Image img = Image.FromFile(imgPath);
+                Image img;
+                try
+                {
+                    img = Image.FromFile(imgPath);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Path.GetFileName(imgPath) + "文件格式不支持");
+                    return;
+                }
                 imgWidth = (uint)img.Width;
                 imgHeight = (uint)img.Height;
                 // Width and height are padded up to multiples of 8, e.g. 100 becomes 104, or 13
@@ -115,7 +124,7 @@ namespace EvdaRio
                 double rSum = 0;
                 double gSum = 0;
                 double bSum = 0;
-                double pixelCount = imgWidth * imgHeight;
+                double pixelCount = img.Width * img.Height;
                 //扫描整张图，求各通道的平均值
                 for (int x = 0; x < img.Width; x++)
                 {

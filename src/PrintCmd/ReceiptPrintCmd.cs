@@ -492,6 +492,7 @@ namespace PrintCmd
                 // Both read the same path.
                 StreamReader sr = new StreamReader(file);
                 byte[] result = UsefulFunction.DataProcess.StreamToBytes(sr.BaseStream);
+                sr.Close();
                 // This reads byte 28 of the raw file, so a file shorter than 29 bytes throws
                 // IndexOutOfRangeException here. The value is not used later in the loop.
                 byte KC1 = result[28];
@@ -515,10 +516,8 @@ namespace PrintCmd
                 double allgray1 = 0;
                 double allgray2 = 0;
                 double allgray3 = 0;
-                // The averages below divide by the padded area, while only real pixels are summed.
-                // Once padding is added, the mean comes out a little lower than the true mean of
-                // the image.
-                double num0 = w * h;
+                // The averages below divide by the real pixel count, the pixels that are summed.
+                double num0 = image.Width * image.Height;
                 byte[] content = new byte[(int)(w * h / 8)];
                 for (int x = 0; x < image.Width; x++)
                 {
@@ -562,6 +561,8 @@ namespace PrintCmd
                 cmd_list.Add(cmd);
                 // content has w × h / 8 bytes. Its length must match the size header just added.
                 cmd_list.Add(content);
+                image.Dispose();
+                bmp.Dispose();
             }
             return cmd_list;
         }
@@ -769,6 +770,11 @@ namespace PrintCmd
                         {
                             strPrintWidth = "80毫米";
                             strPrintDensity = "576点/行";
+                        }
+                        else
+                        {
+                            strPrintWidth = "";
+                            strPrintDensity = "";
                         }
                         // PrinterMod_Series is a uint compared with enum constants cast to int.
                         // The values must stay non-negative for the cases to match.

@@ -86,35 +86,35 @@ static class Ui
     {
         // Mono's dialog starts in the desktop folder when its last one is gone, and opens nothing while that is missing.
         Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
-        t.Tick += (o, e) =>
+        OnNextForm("DialogForm", d =>
         {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
-            if (d == null)
-                return;
-            t.Dispose();
             Find<ComboBox>(d).First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
             Find<Button>(d).First(b => b.Text == "Open").PerformClick();
-        };
-        t.Start();
+        });
     }
 
     /// <summary>Presses OK on the next message box; the result tells whether one came.</summary>
     public static Func<bool> AnswerMessageBox()
     {
         bool shown = false;
+        System.Windows.Forms.Timer t = OnNextForm("MessageBoxForm", d => { shown = true; d.Close(); });
+        return () => { t.Dispose(); return shown; };
+    }
+
+    /// <summary>Runs the action on the next open form of Mono's given type, watching from the UI thread's loop.</summary>
+    static System.Windows.Forms.Timer OnNextForm(string typeName, Action<Form> act)
+    {
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
         t.Tick += (o, e) =>
         {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName);
             if (d == null)
                 return;
             t.Dispose();
-            shown = true;
-            d.Close();
+            act(d);
         };
         t.Start();
-        return () => { t.Dispose(); return shown; };
+        return t;
     }
 
     static System.Collections.Generic.IEnumerable<T> Find<T>(Control c) where T : Control

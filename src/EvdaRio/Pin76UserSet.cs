@@ -19,20 +19,12 @@ namespace EvdaRio
 
         private void btBegin_Click(object sender, EventArgs e)
         {
-            int value;
-            if (int.TryParse(tbBegin.Text, out value))
-                Host.MarkControl(76, true, true, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(76, true, true, tbBegin);
         }
 
         private void btBlackmark_Click(object sender, EventArgs e)
         {
-            int value;
-            if (int.TryParse(tbBlackmark.Text, out value))
-                Host.MarkControl(76, false, true, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(76, false, true, tbBlackmark);
         }
 
         private void btGoNext_Click(object sender, EventArgs e)

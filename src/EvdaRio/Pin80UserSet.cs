@@ -46,14 +46,9 @@ namespace EvdaRio
 
             bool CutOrCheck = true;
             bool IncreaseOrReduce = true;
-            // Empty or non-numeric text sends nothing and asks for digits.
-            int value;
 
             // The four offset buttons differ only in the two flags: check or cut, go or back.
-            if (int.TryParse(tbCheckMarkGo.Text, out value))
-                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(80, CutOrCheck, IncreaseOrReduce, tbCheckMarkGo);
             btCheckMarkGo.Enabled = true;
         }
 
@@ -63,12 +58,8 @@ namespace EvdaRio
 
             bool CutOrCheck = true;
             bool IncreaseOrReduce = false;
-            int value;
 
-            if (int.TryParse(tbCheckMarkBack.Text, out value))
-                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(80, CutOrCheck, IncreaseOrReduce, tbCheckMarkBack);
             btCheckMarkBack.Enabled = true;
         }
 
@@ -137,12 +128,8 @@ namespace EvdaRio
 
             bool CutOrCheck = false;
             bool IncreaseOrReduce = true;
-            int value;
 
-            if (int.TryParse(tbCutMarkGo.Text, out value))
-                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(80, CutOrCheck, IncreaseOrReduce, tbCutMarkGo);
             btCutMarkGo.Enabled = true;
         }
 
@@ -152,12 +139,8 @@ namespace EvdaRio
 
             bool CutOrCheck = false;
             bool IncreaseOrReduce = false;
-            int value;
 
-            if (int.TryParse(tbCutMarkBack.Text, out value))
-                fm.MarkControl(80, CutOrCheck, IncreaseOrReduce, value);
-            else
-                MessageBox.Show("请输入数字");
+            MarkControl(80, CutOrCheck, IncreaseOrReduce, tbCutMarkBack);
 
             btCutMarkBack.Enabled = true;
         }

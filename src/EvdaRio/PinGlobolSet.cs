@@ -19,6 +19,19 @@ namespace EvdaRio
             get { return (EvdaRio)this.FindForm(); }
         }
 
+        /// <summary>
+        /// Sends the host's mark command for the millimetres in the box; empty or non-numeric text
+        /// sends nothing and asks for digits.
+        /// </summary>
+        protected void MarkControl(int mod, bool printpoint, bool front, TextBox mm)
+        {
+            int value;
+            if (int.TryParse(mm.Text, out value))
+                Host.MarkControl(mod, printpoint, front, value);
+            else
+                MessageBox.Show("请输入数字");
+        }
+
         private void btCheckState_Click(object sender, EventArgs e)
         {
             Host.CheckState();

@@ -30,11 +30,11 @@ namespace EvdaRio
             PRINTER_RECEIPT_LABEL = 0x2120,
         };
 
-        enum OS_Vision
+        enum OS_Version
         {
             Null = 100,
             Win95,
-            Win98_vision2,
+            Win98_version2,
             Win98,
             WinMe,
             WinNT3_51,
@@ -133,7 +133,7 @@ namespace EvdaRio
         /// Setting false only repaints; the final colour comes from the b_PortState value set
         /// before it.
         /// </summary>
-        private bool b_ConnetingState
+        private bool b_ConnectingState
         {
             set
             {
@@ -245,7 +245,7 @@ namespace EvdaRio
 
         #endregion
 
-        private OS_Vision Current_OsVision = OS_Vision.WinXP;
+        private OS_Version Current_OsVersion = OS_Version.WinXP;
         /// <summary>
         /// These are the code page numbers supported by the page list; the gap after 10 and the
         /// final 255 are kept exactly as listed.
@@ -292,8 +292,8 @@ namespace EvdaRio
                         if (m_CurrentPortType == PortType.PORTUSB)
                         {
                             NewUsb.FindUSBPrinter();
-                            UpDatacbComList();
-                            PrintPortLink_Theard();
+                            UpdatecbComList();
+                            PrintPortLink_Thread();
                         }
                         break;
                     case DBT_QUERYCHANGECONFIG:
@@ -324,86 +324,86 @@ namespace EvdaRio
             string verString = version.ToString();
             this.Text += " V" + verString;
 
-            Current_OsVision = GetSystemVisvion();
+            Current_OsVersion = GetSystemVersion();
             ReadSettings();
             this.Width = tVSelectPrinter.Width + 12;
             // Index 2 selects USB by default, and its change handler triggers a USB scan.
             cbPort.SelectedIndex = 2;
-            cbBaudRateList.DataSource = GetRautBitsList();
-            // Index 6 is 9600 in the baud list returned by GetRautBitsList.
+            cbBaudRateList.DataSource = GetBaudRateList();
+            // Index 6 is 9600 in the baud list returned by GetBaudRateList.
             cbBaudRateList.SelectedIndex = 6;
-            TreeViewUpdata();
+            TreeViewUpdate();
             this.Top = (SystemInformation.WorkingArea.Height - Size.Height)/2;
         }
-        OS_Vision GetSystemVisvion()
+        OS_Version GetSystemVersion()
         {
             OperatingSystem os = Environment.OSVersion;
             PlatformID pid = os.Platform;
-            int v1 = os.Version.Major;
-            int v2 = os.Version.Minor;
+            int major = os.Version.Major;
+            int minor = os.Version.Minor;
             switch (pid)
             {
                 case PlatformID.Win32Windows:
-                    switch (v2)
+                    switch (minor)
                     {
                         case 0:
-                            return OS_Vision.Win95;
+                            return OS_Version.Win95;
                         case 10:
                             // Revision is an int, so the text "2222A" is never matched and every
                             // 4.10 system counts as Win98.
                             if (os.Version.Revision.ToString() == "2222A")
-                                return OS_Vision.Win98_vision2;
+                                return OS_Version.Win98_version2;
                             else
-                                return OS_Vision.Win98;
+                                return OS_Version.Win98;
                         case 90:
-                            return OS_Vision.WinMe;
+                            return OS_Version.WinMe;
                         default:
-                            return OS_Vision.Null;
+                            return OS_Version.Null;
                     }
                 case PlatformID.Win32NT:
-                    switch (v1)
+                    switch (major)
                     {
                         case 3:
-                            return OS_Vision.WinNT3_51;
+                            return OS_Version.WinNT3_51;
                         case 4:
-                            return OS_Vision.WinNT4_0;
+                            return OS_Version.WinNT4_0;
                         case 5:
-                            switch (v2)
+                            switch (minor)
                             {
                                 case 0:
-                                    return OS_Vision.Win2000;
+                                    return OS_Version.Win2000;
                                 case 1:
-                                    return OS_Vision.WinXP;
+                                    return OS_Version.WinXP;
                                 case 2:
-                                    return OS_Vision.Win2003;
+                                    return OS_Version.Win2003;
                                 default:
-                                    return OS_Vision.Null;
+                                    return OS_Version.Null;
                             }
                         case 6:
-                            switch (v2)
+                            switch (minor)
                             {
                                 case 0:
-                                    return OS_Vision.WinVista;
+                                    return OS_Version.WinVista;
                                 case 1:
-                                    return OS_Vision.Win7;
+                                    return OS_Version.Win7;
                                 case 2:
                                 case 3:
-                                    return OS_Vision.Win8;
+                                    return OS_Version.Win8;
                                 default:
-                                    return OS_Vision.Null;
+                                    return OS_Version.Null;
                             }
                         // Windows 8.1 and 10 report 6.2 unless the app manifest says otherwise, so
                         // without a manifest this branch is reached only on a matching manifest.
                         case 10:
-                            return OS_Vision.Win10;
+                            return OS_Version.Win10;
                         default:
-                            return OS_Vision.Null;
+                            return OS_Version.Null;
                     }
             }
-            return OS_Vision.Null;
+            return OS_Version.Null;
         }
         List<string> c_UdiskPathList = new List<string>();
-        void TreeViewUpdata()
+        void TreeViewUpdate()
         {
             if (tVSelectPrinter.Nodes.Count > 0)
             {
@@ -1551,7 +1551,7 @@ namespace EvdaRio
         /// </summary>
         public void PrintPortLink()
         {
-            b_ConnetingState = true;
+            b_ConnectingState = true;
             picRefreshAppend();
 
             b_NoReturnData = false;
@@ -1626,11 +1626,11 @@ namespace EvdaRio
                         b_PortState = false;
                     break;
             }
-            b_ConnetingState = false;
+            b_ConnectingState = false;
             picRefreshAppend();
         }
         private readonly object linkLock = new object();
-        public void PrintPortLink_Theard()
+        public void PrintPortLink_Thread()
         {
             // A background thread, so an unfinished connect does not keep the process alive on
             // exit. Links run one at a time, so each keystroke's link ends before the next starts.
@@ -1688,7 +1688,7 @@ namespace EvdaRio
             #endregion
 
         }
-        private string[] GetRautBitsList()
+        private string[] GetBaudRateList()
         {
             return (new string[] { "110", "300", "600", "1200", "2400", "4800", "9600", "14400", "19200", "38400", "56000", "57600", "115200", "128000", "256000" });
         }
@@ -1698,24 +1698,24 @@ namespace EvdaRio
         }
         private void cbComList_DropDown(object sender, EventArgs e)
         {
-            UpDatacbComList();
+            UpdatecbComList();
         }
         private void CBB_DriverName_DropDown(object sender, EventArgs e)
         {
             CBB_DriverName.Items.Clear();
             PrintDocument pd = new PrintDocument();
-            string defalutPrinter = pd.PrinterSettings.PrinterName;
+            string defaultPrinter = pd.PrinterSettings.PrinterName;
             foreach (String strPrint in PrinterSettings.InstalledPrinters)
                 CBB_DriverName.Items.Add(strPrint);
             // IndexOf returns -1 when the default printer is not listed, which leaves nothing
             // selected.
-            CBB_DriverName.SelectedIndex = CBB_DriverName.Items.IndexOf(defalutPrinter);
+            CBB_DriverName.SelectedIndex = CBB_DriverName.Items.IndexOf(defaultPrinter);
         }
         private void CBB_DriverName_SelectedIndexChanged(object sender, EventArgs e)
         {
             m_CurrentDriverName = CBB_DriverName.Text;
         }
-        private void UpDatacbComList()
+        private void UpdatecbComList()
         {
 
             try
@@ -1812,7 +1812,7 @@ namespace EvdaRio
                 m_CurrentUSBPort = cbComList.SelectedIndex;
             try
             {
-                PrintPortLink_Theard();
+                PrintPortLink_Thread();
             }
             catch
             { }
@@ -1949,7 +1949,7 @@ namespace EvdaRio
 
                     IpAddressHost = a;
                     if (m_CurrentPortType == PortType.PORTSOCKET)
-                        PrintPortLink_Theard();
+                        PrintPortLink_Thread();
                 }
             }
         }
@@ -2208,7 +2208,7 @@ namespace EvdaRio
         }
         private void picShowState_Click(object sender, EventArgs e)
         {
-            PrintPortLink_Theard();
+            PrintPortLink_Thread();
         }
         private void lbStateMsg_TextChanged(object sender, EventArgs e)
         {
@@ -2365,7 +2365,7 @@ namespace EvdaRio
                 m_CurrentPortType = PortType.PORTSOCKET;
                 // The last port's link state says nothing of the print socket.
                 b_portstate = false;
-                PrintPortLink_Theard();
+                PrintPortLink_Thread();
             }
             else
             {
@@ -2375,10 +2375,10 @@ namespace EvdaRio
                 gb_DriverName.Location = gbUartSet.Location;
                 CBB_DriverName.Items.Clear();
                 PrintDocument pd = new PrintDocument();
-                string defalutPrinter = pd.PrinterSettings.PrinterName;
+                string defaultPrinter = pd.PrinterSettings.PrinterName;
                 foreach (String strPrint in PrinterSettings.InstalledPrinters)
                     CBB_DriverName.Items.Add(strPrint);
-                CBB_DriverName.SelectedIndex = CBB_DriverName.Items.IndexOf(defalutPrinter);
+                CBB_DriverName.SelectedIndex = CBB_DriverName.Items.IndexOf(defaultPrinter);
                 m_CurrentPortType = PortType.PORTDRIVER;
             }
 
@@ -2389,11 +2389,11 @@ namespace EvdaRio
                 if (SocketPrint != null)
                     SocketPrint.Disconnect();
             }
-            UpDatacbComList();
+            UpdatecbComList();
         }
         private void cbBaudRateList_TextChanged(object sender, EventArgs e)
         {
-            // The combo holds only the numeric strings from GetRautBitsList, so the parse
+            // The combo holds only the numeric strings from GetBaudRateList, so the parse
             // succeeds.
             m_CurrentBaudRate = int.Parse(cbBaudRateList.Text);
             serialPort_GP.BaudRate = m_CurrentBaudRate;

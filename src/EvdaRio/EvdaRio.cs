@@ -524,7 +524,7 @@ namespace EvdaRio
                     Color clr = bmp.GetPixel((int)xx, (int)yy);
                     double Intensity = clr.R * 0.299 + clr.G * 0.587 + clr.B * .114;
 
-                    *pb2 = (byte)((double)Intensity * (nColors - 1) / (double)0xff + 0.5);
+                    *pb2 = (byte)(Intensity * (nColors - 1) / 0xff + 0.5);
                 }
             }
 
@@ -772,7 +772,7 @@ namespace EvdaRio
             // An existing file is updated one key at a time; a new file is written whole.
             if (File.Exists(filepath))//当文件存在时
             {
-                long i = WritePrivateProfileString("Software Setting", "IpAddress", ipaddress, filepath);
+                WritePrivateProfileString("Software Setting", "IpAddress", ipaddress, filepath);
                 #region 打印机设置
                 for (int iIndex = 0; iIndex < 4; iIndex++)
                 {
@@ -798,42 +798,42 @@ namespace EvdaRio
         public void ReadSettings()
         {
             // Each buffer holds the 1024 characters that GetPrivateProfileString is told it may write.
-            StringBuilder temp = new StringBuilder(1024);
-            StringBuilder data1 = new StringBuilder(1024);
-            StringBuilder blactmark = new StringBuilder(1024);
-            StringBuilder data0 = new StringBuilder(1024);
-            StringBuilder data2 = new StringBuilder(1024);
+            StringBuilder address = new StringBuilder(1024);
+            StringBuilder printerID = new StringBuilder(1024);
+            StringBuilder blackMark = new StringBuilder(1024);
+            StringBuilder startPrint = new StringBuilder(1024);
+            StringBuilder cutter = new StringBuilder(1024);
             string filepath = Application.StartupPath + @"\UserSetting.ini";
             if (File.Exists(filepath))//当文件存在时
             {
-                GetPrivateProfileString("Software Setting", "IpAddress", "", temp, 1024, filepath);
+                GetPrivateProfileString("Software Setting", "IpAddress", "", address, 1024, filepath);
                 #region 打印机设置
                 GetPrivateProfileString("Software Setting",
-                    "BlackMarkPosition", "", blactmark, 1024, filepath);
+                    "BlackMarkPosition", "", blackMark, 1024, filepath);
                 GetPrivateProfileString("Software Setting",
-                    "StartPrintPosition", "", data0, 1024, filepath);
+                    "StartPrintPosition", "", startPrint, 1024, filepath);
                 GetPrivateProfileString("Software Setting",
-                    "PrinterID", "0", data1, 1024, filepath);
+                    "PrinterID", "0", printerID, 1024, filepath);
                 GetPrivateProfileString("Software Setting",
-                    "Cutter", "False", data2, 1024, filepath);
+                    "Cutter", "False", cutter, 1024, filepath);
 
-                Pin76Control.tbBlackmark.Text = blactmark.ToString();
-                Pin76Control.tbBegin.Text = data0.ToString();
+                Pin76Control.tbBlackmark.Text = blackMark.ToString();
+                Pin76Control.tbBegin.Text = startPrint.ToString();
                 // A PrinterID that is not a number or is outside the list makes this throw during
                 // Load.
-                Pin76Control.cbPrinterMod.SelectedIndex = int.Parse(data1.ToString());
-                Pin76Control.cbCutter.Checked = Convert.ToBoolean(data2.ToString());
+                Pin76Control.cbPrinterMod.SelectedIndex = int.Parse(printerID.ToString());
+                Pin76Control.cbCutter.Checked = Convert.ToBoolean(cutter.ToString());
                 #endregion
             }
 
             // An empty address falls back to 192.168.123.100. Only the first four dot-separated
             // parts fill the boxes.
-            if (temp == null)
-                temp = new StringBuilder("192.168.123.100");
-            if (temp.ToString() == "")
-                temp = new StringBuilder("192.168.123.100");
-            IpAddressHost = temp.ToString();
-            string[] Ipaddress = temp.ToString().Split('.');
+            if (address == null)
+                address = new StringBuilder("192.168.123.100");
+            if (address.ToString() == "")
+                address = new StringBuilder("192.168.123.100");
+            IpAddressHost = address.ToString();
+            string[] Ipaddress = address.ToString().Split('.');
             int index = 0;
             foreach (string ip in Ipaddress)
             {
@@ -1009,14 +1009,14 @@ namespace EvdaRio
         {
             // The header tells the printer how many images follow, so the count must match the
             // number of files and cannot exceed 255.
-            byte[] StopMarkCmd = new byte[] { 0x1b, 0x40, 0x1c, 0x71, (byte)filename.Length };
-            SendData2Printer(StopMarkCmd);
+            byte[] NVCmd = new byte[] { 0x1b, 0x40, 0x1c, 0x71, (byte)filename.Length };
+            SendData2Printer(NVCmd);
 
             byte[] bit = new byte[]{
-                (byte)0x80,(byte)0x40,
-                (byte)0x20,(byte)0x10,
-                (byte)0x08,(byte)0x04,
-                (byte)0x02,(byte)0x01};
+                0x80,0x40,
+                0x20,0x10,
+                0x08,0x04,
+                0x02,0x01};
 
             uint mWidth = 0;
             uint mHeight = 0;
@@ -1024,11 +1024,11 @@ namespace EvdaRio
             foreach (string s in filename)
             {
                 StreamReader sr = new StreamReader(s);
-                byte[] mStreamToBytes = StreamToBytes(sr.BaseStream);//图片流转换成字节流
+                byte[] fileBytes = StreamToBytes(sr.BaseStream);//图片流转换成字节流
                 sr.Close();
                 // This byte is read from each file but not used afterwards; the file must still be
                 // at least 29 bytes long or this index throws.
-                byte ModeJudg = mStreamToBytes[28];
+                byte ModeJudg = fileBytes[28];
                 Image imgTmp = Image.FromFile(s);
                 #region image 转值
                 mWidth = (uint)imgTmp.Width;
@@ -1049,20 +1049,12 @@ namespace EvdaRio
                 double zoneCount = imgTmp.Width * imgTmp.Height;
                 for (int i = 0; i < imgTmp.Width; i++)
                 {
-                    int a = 0;
-                    int r1 = 0;
-                    int g1 = 0;
-                    int b1 = 0;
                     for (int j = 0; j < imgTmp.Height; j++)
                     {
                         Color pixel = map.GetPixel(i, j);
-                        a = pixel.A;
-                        r1 = pixel.R;
-                        g1 = pixel.G;
-                        b1 = pixel.B;
-                        r += r1;
-                        g += g1;
-                        b += b1;
+                        r += pixel.R;
+                        g += pixel.G;
+                        b += pixel.B;
                     }
                 }
                 int r2 = (int)(r / zoneCount);
@@ -1092,10 +1084,10 @@ namespace EvdaRio
 
                 // Each image is preceded by its size in 8-dot units, width first, then height,
                 // each as low byte and high byte.
-                StopMarkCmd = new byte[]{
+                NVCmd = new byte[]{
                         (byte)( mWidth/8 % 256), (byte)(mWidth/8 / 256),
                         (byte)(mHeight/8 % 256), (byte)(mHeight/8 / 256)};
-                SendData2Printer(StopMarkCmd);
+                SendData2Printer(NVCmd);
                 SendData2Printer(byteSend);
                 #endregion
             }
@@ -1106,8 +1098,8 @@ namespace EvdaRio
         /// </summary>
         public void PrintNV(byte photoMod, byte printIndex)
         {
-            byte[] StopMarkCmd = new byte[] { 0x1B, 0x40 };
-            SendData2Printer(StopMarkCmd);
+            byte[] InitCmd = new byte[] { 0x1B, 0x40 };
+            SendData2Printer(InitCmd);
 
             // The default command is kept for modes without their own layout; 76 and receipt-label
             // modes send it unchanged, with index 1 and mode 48.
@@ -1119,19 +1111,19 @@ namespace EvdaRio
                 case PrinterMod.PRINTER80ESC:
                     cmd = new byte[] { 0x1b, 0x61, 1, 0x1d, 0x54, 0x1c, 0x70, 1, 48 };
                     cmd[7] = printIndex;
-                    cmd[8] = (byte)photoMod;
+                    cmd[8] = photoMod;
                     break;
                 case PrinterMod.PRINTER80STAR:
                     cmd = new byte[] { 0x1b, 0x1d, 0x61, 1, 0x1b, 0x1c, 0x70, 1, 48 };
                     cmd[7] = printIndex;
-                    cmd[8] = (byte)photoMod;
+                    cmd[8] = photoMod;
                     break;
                 case PrinterMod.PRINTER58:
                     // In the 58 layout the image index and mode sit at offsets 5 and 6 because
                     // there is no 1D 54 pair; in the other layouts they sit at 7 and 8.
                     cmd = new byte[] { 0x1b, 0x61, 1, 0x1c, 0x70, 1, 48 };
                     cmd[5] = printIndex;
-                    cmd[6] = (byte)photoMod;
+                    cmd[6] = photoMod;
                     break;
 
                 case PrinterMod.PRINTER76:
@@ -1229,16 +1221,16 @@ namespace EvdaRio
             {
                 // The 76 page prints only the upper 128 codes, 0x80 to 0xFF, which is the area the
                 // code page changes.
-                byte[] StopMarkCmd = new byte[128];
+                byte[] CodeTable = new byte[128];
                 for (int i = 0; i < 128; i++)
-                    StopMarkCmd[i] = (byte)(0x80 + i);
+                    CodeTable[i] = (byte)(0x80 + i);
 
                 SendData2Printer(new byte[] { 0x1c, 0x2e, 0x1b, 0x21, 00 });//切换到标准页
-                SendData2Printer(StopMarkCmd);
+                SendData2Printer(CodeTable);
                 if (Fontb == true)
                 {
                     SendData2Printer(new byte[] { 0x1b, 0x21, 0x30 });//切换到B字体
-                    SendData2Printer(StopMarkCmd);
+                    SendData2Printer(CodeTable);
                 }
                 SendData2Printer(new byte[] { 0x0a, 0x1b, 0x40, 0x1c, 0x26 });//Print
                 SendData2Printer(ReceiptPrintCmd.CutPaper(66, 72));
@@ -1247,31 +1239,31 @@ namespace EvdaRio
             else if (PrinterMod_Current == PrinterMod.PRINTER58
                 || (PrinterMod_Current & PrinterMod.PRINTER80) == PrinterMod.PRINTER80)
             {
-                byte[] StopMarkCmdInitPage = new byte[] { 0x1c, 0x2e };
-                byte[] StopMarkCmdPrintAndFed = new byte[] { 0x1c, 0x26, 0x0a };
+                byte[] InitPageCmd = new byte[] { 0x1c, 0x2e };
+                byte[] PrintAndFeedCmd = new byte[] { 0x1c, 0x26, 0x0a };
                 byte[] Cancel_Small_Font = new byte[] { 0x1b, 0x4d, 0x01 };
                 byte[] Set_Small_Font = new byte[] { 0x1b, 0x4d, 0x00 };
 
-                SendData2Printer(StopMarkCmdInitPage);
+                SendData2Printer(InitPageCmd);
                 // The table holds 0x20 to 0xFF; the first 32 bytes, where the control codes would
                 // be, stay 0 so the page does not stop or change mode partway through.
-                byte[] _10BToByte = new byte[256];
+                byte[] CodeTable = new byte[256];
                 for (int i = 0x20; i < 256; i++)
-                    _10BToByte[i] = (byte)i;
+                    CodeTable[i] = (byte)i;
 
                 // With Fontb the full table is printed twice, once in each font; without it,
                 // only the small-font table is printed.
                 if (Fontb == true)
                 {
                     SendData2Printer(Cancel_Small_Font);
-                    SendData2Printer(_10BToByte);
+                    SendData2Printer(CodeTable);
 
                 }
 
                 SendData2Printer(Set_Small_Font);
-                SendData2Printer(_10BToByte);
+                SendData2Printer(CodeTable);
 
-                SendData2Printer(StopMarkCmdPrintAndFed);
+                SendData2Printer(PrintAndFeedCmd);
                 SendData2Printer(ReceiptPrintCmd.CutPaper(66, 72));
 
             }
@@ -1286,9 +1278,9 @@ namespace EvdaRio
         {
             // Only the mode byte at offset 4 changes; the rest of the frame stays fixed. Going by
             // the doc comment, 1 means ESC and 2 means STAR.
-            byte[] StopMarkCmd = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0, 0xa };
-            StopMarkCmd[4] = mod;
-            externalSendData(StopMarkCmd);
+            byte[] DefaultPageCmd = new byte[] { 0x1f, 0x1b, 0x1f, 0xff, 0, 0xa };
+            DefaultPageCmd[4] = mod;
+            externalSendData(DefaultPageCmd);
         }
         /// <summary>
         /// 向打印机发送指令
@@ -1938,16 +1930,15 @@ namespace EvdaRio
 
             if (tbIPaddresss1.Text != "" && tbIPaddresss2.Text != "" && tbIPaddresss3.Text != "" && tbIPaddresss4.Text != "")
             {
-                String a = "";
-                a = tbIPaddresss1.Text + "." + tbIPaddresss2.Text + "." + tbIPaddresss3.Text + "." + tbIPaddresss4.Text;
+                String address = tbIPaddresss1.Text + "." + tbIPaddresss2.Text + "." + tbIPaddresss3.Text + "." + tbIPaddresss4.Text;
 
                 IPAddress ip;
                 // TryParse also rejects values like 300, so IpAddressHost changes only for a valid
                 // address.
-                if (IPAddress.TryParse(a, out ip))
+                if (IPAddress.TryParse(address, out ip))
                 {
 
-                    IpAddressHost = a;
+                    IpAddressHost = address;
                     if (m_CurrentPortType == PortType.PORTSOCKET)
                         PrintPortLink_Thread();
                 }
@@ -2414,11 +2405,11 @@ namespace EvdaRio
             // The index into print58, print76 or print80 must be within the list loaded into
             // cbPrinterMod for the current mode.
             if (PrinterMod_Current == PrinterMod.PRINTER58)
-                ReceiptPrintCmd.PrinterMod_Series = (uint)(int)ReceiptPrintCmd.print58[cbPrinterMod.SelectedIndex];
+                ReceiptPrintCmd.PrinterMod_Series = (uint)ReceiptPrintCmd.print58[cbPrinterMod.SelectedIndex];
             else if (PrinterMod_Current == PrinterMod.PRINTER76)
-                ReceiptPrintCmd.PrinterMod_Series = (uint)(int)ReceiptPrintCmd.print76[cbPrinterMod.SelectedIndex];
+                ReceiptPrintCmd.PrinterMod_Series = (uint)ReceiptPrintCmd.print76[cbPrinterMod.SelectedIndex];
             else if ((PrinterMod_Current & PrinterMod.PRINTER80) == PrinterMod.PRINTER80)
-                ReceiptPrintCmd.PrinterMod_Series = (uint)(int)ReceiptPrintCmd.print80[cbPrinterMod.SelectedIndex];
+                ReceiptPrintCmd.PrinterMod_Series = (uint)ReceiptPrintCmd.print80[cbPrinterMod.SelectedIndex];
 
         }
         protected override void Dispose(bool disposing)

@@ -307,15 +307,11 @@ namespace EvdaRio
 		public string GP2120_Page_Set()
 		{
 			string size = "";
-			string offstyel="";
 			string gap = "";
 			string speed = "";
 			string density = "";
 			string direction = "";
 			string reference = "";
-			string shift = "";
-			string set_cut_peel = "";
-			string cut_peel = "";
 			string set_tear = "";
 			string set_peel = "";
 
@@ -389,7 +385,7 @@ namespace EvdaRio
 			if(this.cbPeel.Checked) set_peel = "SET PEEL ON\n";
 			else set_peel = "SET PEEL OFF\n";
 
-			return size + offstyel + gap + speed + density + direction + reference + shift + set_cut_peel + cut_peel + set_tear + set_peel;
+			return size + gap + speed + density + direction + reference + set_tear + set_peel;
 		}
 
 		/// <summary>

@@ -73,10 +73,7 @@ namespace EvdaRio
             ofd.ShowReadOnly = true;
             ofd.Multiselect = false;
 
-            DialogResult dr = DialogResult.None;
-
-            dr = ofd.ShowDialog();
-            if (dr == DialogResult.OK)
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
                 tbx_WaterMarkFileName.Text = ofd.FileName;
             }
@@ -100,7 +97,6 @@ namespace EvdaRio
                 //bmp头中的位深
                 byte bitCount = temp.Length > 28 ? temp[28] : (byte)0;
 
-                Stream imgStream = new MemoryStream();
                 Image img;
                 try
                 {
@@ -128,21 +124,12 @@ namespace EvdaRio
                 //扫描整张图，求各通道的平均值
                 for (int x = 0; x < img.Width; x++)
                 {
-                    int a = 0;
-                    int r = 0;
-                    int g = 0;
-                    int b = 0;
                     for (int y = 0; y < img.Height; y++)
                     {
                         Color color = bmp.GetPixel(x, y);
-                        a = color.A;
-                        r = color.R;
-                        g = color.G;
-                        b = color.B;
-
-                        rSum += r;
-                        gSum += g;
-                        bSum += b;
+                        rSum += color.R;
+                        gSum += color.G;
+                        bSum += color.B;
                     }
                 }
                 int meanR = (int)(rSum / pixelCount);

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using PrintCmd;
 
 
 namespace PrintCmd
@@ -59,8 +58,7 @@ namespace PrintCmd
             Assembly _assembly = Assembly.GetExecutingAssembly();
             string AssemblyName = _assembly.GetName().Name;
             string name = "Galrobex58.bmp";
-            string path = ".user." + name;
-            path = AssemblyName + path;
+            string path = AssemblyName + ".user." + name;
 
             Stream imgStream = _assembly.GetManifestResourceStream(path);
 
@@ -121,7 +119,6 @@ namespace PrintCmd
             sendCmd += "CASHDRAWER 1,100,100\r\n";
             sendCmd += "SOUND 3,200\r\n";
             list.Add(Encoding.Default.GetBytes(sendCmd));
-            sendCmd = "";
             return list;
         }
 
@@ -165,8 +162,7 @@ namespace PrintCmd
                 Assembly _assembly = Assembly.GetExecutingAssembly();
                 string AssemblyName = _assembly.GetName().Name;
                 string name = "GALROBEX.BMP";
-                string path = ".user." + name;
-                path = AssemblyName + path;
+                string path = AssemblyName + ".user." + name;
 
 
                 Stream imgStream = _assembly.GetManifestResourceStream(path);
@@ -269,8 +265,7 @@ namespace PrintCmd
                 Assembly _assembly = Assembly.GetExecutingAssembly();
                 string AssemblyName = _assembly.GetName().Name;
                 string name = "GALROBEX.BMP";
-                string path = ".user." + name;
-                path = AssemblyName + path;
+                string path = AssemblyName + ".user." + name;
 
 
                 Stream imgStream = _assembly.GetManifestResourceStream(path);
@@ -327,7 +322,6 @@ namespace PrintCmd
                 sendCmd += "SOUND 3,200\r\n";
             }
             list.Add(Encoding.Default.GetBytes(sendCmd));
-            sendCmd = "";
             return list;
         }
 

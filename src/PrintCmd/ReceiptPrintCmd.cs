@@ -481,8 +481,7 @@ namespace PrintCmd
             // for each file, in array order.
             byte[] cmd = { 0x1b, 0x40, 0x1c, 0x71, (byte)filename.Length };
             cmd_list.Add(cmd);
-            byte[] buffer = { 128, 64, 32, 16, 8, 4, 2, 1 };
-            byte[] buffered = { 127, 191, 223, 239, 247, 251, 253, 254 };
+            byte[] bitMask = { 128, 64, 32, 16, 8, 4, 2, 1 };
             uint w = 0;
             uint h = 0;
           
@@ -496,7 +495,6 @@ namespace PrintCmd
                 // This reads byte 28 of the raw file, so a file shorter than 29 bytes throws
                 // IndexOutOfRangeException here. The value is not used later in the loop.
                 byte KC1 = result[28];
-                Stream streamTemp = new MemoryStream();
                 Image image =Image.FromFile(file);
                 w = (uint)image.Width;
                 h = (uint)image.Height;
@@ -511,35 +509,26 @@ namespace PrintCmd
                     w = w + 8 - (w % 8);
                 }
                 Bitmap bmp = new Bitmap(image);
-                byte[] image_content = new byte[(int)(w * h / 8)];
 
-                double allgray1 = 0;
-                double allgray2 = 0;
-                double allgray3 = 0;
+                double redSum = 0;
+                double greenSum = 0;
+                double blueSum = 0;
                 // The averages below divide by the real pixel count, the pixels that are summed.
-                double num0 = image.Width * image.Height;
-                byte[] content = new byte[(int)(w * h / 8)];
+                double pixelCount = image.Width * image.Height;
+                byte[] content = new byte[w * h / 8];
                 for (int x = 0; x < image.Width; x++)
                 {
-                    int a = 0;
-                    int R = 0;
-                    int G = 0;
-                    int B = 0;
                     for (int y = 0; y < image.Height; y++)
                     {
                         Color color = bmp.GetPixel(x, y);
-                        a = color.A;
-                        R = color.R;
-                        G = color.G;
-                        B = color.B;
-                        allgray1 += R;
-                        allgray2 += G;
-                        allgray3 += B;
+                        redSum += color.R;
+                        greenSum += color.G;
+                        blueSum += color.B;
                     }
                 }
-                int redpoint = (int)(allgray1 / num0);
-                int greenpoint = (int)(allgray2 / num0);
-                int bluepoint = (int)(allgray3 / num0);
+                int redpoint = (int)(redSum / pixelCount);
+                int greenpoint = (int)(greenSum / pixelCount);
+                int bluepoint = (int)(blueSum / pixelCount);
                 // A pixel is set black when its luminance (0.299 R + 0.587 G + 0.114 B) is below
                 // the luminance of the mean colour. The threshold adapts to each image, so a
                 // mostly dark image still yields a pattern.
@@ -552,7 +541,7 @@ namespace PrintCmd
                         // picks the byte inside that column. For h = 32, pixel (2, 9) goes to byte
                         // 2 × 4 + 1 = 9.
                         if (0.299 * color.R + 0.587 * color.G + 0.114 * color.B < 0.299 * redpoint + 0.587 * greenpoint + 0.114 * bluepoint)
-                            content[(x * h / 8) + (y / 8)] |= buffer[y % 8];
+                            content[(x * h / 8) + (y / 8)] |= bitMask[y % 8];
                     }
                 }
                // Size header for this image: width and height in units of 8 dots, each as low byte
@@ -725,12 +714,12 @@ namespace PrintCmd
             string str_PageWidth = "* 打印宽度: ";
             string str_PrintSpeed = "* 打印速度: ";
             string str_Density = "* 打印密度: ";
-            string str_HarfSens = "* 使用寿命: ";
+            string str_LifeTime = "* 使用寿命: ";
             string str_PowerCharac = "* 电源要求: ";
             string str_SerialIntf = "* 串行接口: ";
             string str_ParallelIntf = "* 并行接口: ";
-            string str_USBItnf = "* USB 接口: ";
-            string str_WirlessIntf = "* 无线接口: ";
+            string str_USBIntf = "* USB 接口: ";
+            string str_WirelessIntf = "* 无线接口: ";
             string str_LanIntf = "* 网络接口: ";
             switch (m_LanguageTest)
             {
@@ -758,12 +747,12 @@ namespace PrintCmd
                             str_PageWidth = "* 打印宽度:";
                             str_PrintSpeed = "* 打印速度:";
                             str_Density = "* 硬字库:";
-                            str_HarfSens = "* 使用寿命:";
+                            str_LifeTime = "* 使用寿命:";
                             str_PowerCharac = "* 电源要求:";
                             str_SerialIntf = "* 串行接口:";
                             str_ParallelIntf = "* 并行接口:";
-                            str_USBItnf = "* USB 接口:";
-                            str_WirlessIntf = "* 无线接口:";
+                            str_USBIntf = "* USB 接口:";
+                            str_WirelessIntf = "* 无线接口:";
                             str_LanIntf = "* 网络接口:";
                         }
                         else if (SeriesMod == Printer_Series.PRINTER80)
@@ -1228,12 +1217,12 @@ namespace PrintCmd
                         str_PageWidth = "* Printing paper: ";
                         str_PrintSpeed = "* Printing speed: ";
                         str_Density = "* Print density: ";
-                        str_HarfSens = "* Reliability: ";
+                        str_LifeTime = "* Reliability: ";
                         str_PowerCharac = "* Power supply: ";
                         str_SerialIntf = "* Serial interface: ";
                         str_ParallelIntf = "* Parallel interface: ";
-                        str_USBItnf = "* USB interface: ";
-                        str_WirlessIntf = "* Wireless interface: ";
+                        str_USBIntf = "* USB interface: ";
+                        str_WirelessIntf = "* Wireless interface: ";
                         str_LanIntf = "* Lan interface: ";
                         strPrintWidth = "48mm/Line";
                         strPrintDensity = "384Dot/Line";
@@ -1662,12 +1651,12 @@ namespace PrintCmd
             strPrintWidth = str_PageWidth + strPrintWidth;
             strPrintSpeed = str_PrintSpeed + strPrintSpeed;
             strPrintDensity = str_Density + strPrintDensity;
-            strPrintLifeTime = str_HarfSens + strPrintLifeTime;
+            strPrintLifeTime = str_LifeTime + strPrintLifeTime;
             strPowerSupply = str_PowerCharac + strPowerSupply;
             strSerialInfo = str_SerialIntf + strSerialInfo;
             strParInfo = str_ParallelIntf + strParInfo;
-            strUSBInfo = str_USBItnf + strUSBInfo;
-            strWirelessInfo = str_WirlessIntf + strWirelessInfo;
+            strUSBInfo = str_USBIntf + strUSBInfo;
+            strWirelessInfo = str_WirelessIntf + strWirelessInfo;
             strNetInfo = str_LanIntf + strNetInfo;
             // BIG5 text is converted to traditional characters here. ConnectPrinterInfo then
             // encodes it as Big5, and every other language uses the ANSI code page.
